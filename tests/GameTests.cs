@@ -72,9 +72,9 @@ public class GameTests {
 	public void TouchesDriveOnTheirHalvesAndTheStripBetweenDoesNeither () {
 		Player.Load(1);
 		string vertical = "";
-		foreach (string line in new[] { "hold 600 9", "hold 400 9", "hold 399 9", "hold 380 9", "hold 0 9", "", "" })
+		foreach (string line in new[] { "hold 600 9", "hold 400 9", "hold 500 9", "hold 0 9", "hold 380 9", "hold 399 9", "" })
 			vertical += Frame(line).Split('\n')[^2] + ";";
-		Assert.Equal("Vertical 0;Vertical 1;Vertical 2;Vertical 0;Vertical -1;Vertical -2;Vertical 0;", vertical);
+		Assert.Equal("Vertical 0;Vertical 1;Vertical 1;Vertical 1;Vertical -1;Vertical -1;Vertical 0;", vertical);
 	}
 
 	[Fact]

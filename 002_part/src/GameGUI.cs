@@ -91,12 +91,12 @@ public class GameGUI : MonoBehaviour {
 	void FixedUpdate (){
 		
 		if (accelStatus && !reverseStatus) {
-			Vertical += 1.0;
+			Vertical = 1.0;
 			
 		} 
 		
 		if (!accelStatus && reverseStatus) {
-			Vertical -= 1.0;
+			Vertical = -1.0;
 			
 		}  
 		
