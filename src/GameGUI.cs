@@ -15,7 +15,7 @@ public class GameGUI : MonoBehaviour {
 	public   Texture2D texYes;
 	public   Texture2D texEmpty;
 	public   GUISkin guiSkin;
-	private Rect touchBreakRect = new Rect (0, 0, Screen.width / 2.1f, Screen.height);
+	private Rect touchBrakeRect = new Rect (0, 0, Screen.width / 2.1f, Screen.height);
 	private Rect touchAccelRect = new Rect (Screen.width / 2, 0, Screen.width / 2, Screen.height);
 	private float SH=Screen.height;
 	// Use this for initialization
@@ -46,7 +46,7 @@ public class GameGUI : MonoBehaviour {
 					print ("accelStatus" + accelStatus);
 				} 
 				
-				if (touchBreakRect.Contains (Input.GetTouch (0).position))  {
+				if (touchBrakeRect.Contains (Input.GetTouch (0).position))  {
 					reverseStatus = true;
 					print ("reverseStatus" + reverseStatus);
 					
